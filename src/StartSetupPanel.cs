@@ -5,15 +5,11 @@ using System.Windows.Forms;
 
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
-using Ice.Lib.ExtendedProps;
-using Ice.Adapters;
 using Ice.Core;
 
 using Erp.Adapters;
 using Erp.Proxy.BO;
 using Erp.UI;
-using Ice.BO;
-using Ice.Lib.Customization;
 
 namespace Erp.UI.App.HHStartSetupActivityEntry 
 {

@@ -1,7 +1,6 @@
 using Ice.Lib;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
-using Ice.Lib.ExtendedProps;
 using System.Data;
 using System;
 using System.Windows.Forms;
