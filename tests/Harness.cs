@@ -50,13 +50,27 @@ namespace Tests
             Form = new Ice.Lib.App.Launch().Start(new Session { EmployeeID = employee, Client = Session.ClientType.HandHeld, DataFile = DataFile });
             if (Form == null)
                 return;
-            Trans = (StartSetupTransaction)((IEpiBound)Box("txtJob")).View?.Transaction;
             Form.Show();
             Application.DoEvents();
+            if (!Form.IsDisposed)
+                Trans = (StartSetupTransaction)((IEpiBound)Box("txtJob")).View.Transaction;
         }
 
         public Control Find(string name) => Form.Controls.Find(name, true)[0];
+        public object Row(string column) => Trans.StartView.dataView[Trans.StartView.Row][column];
         public EpiTextBox Box(string name) => (EpiTextBox)Find(name);
+        /// <summary>The control that has the focus, inside the panels.</summary>
+        public Control Focused
+        {
+            get
+            {
+                Control focused = Form.ActiveControl;
+                while (focused is ContainerControl container && container.ActiveControl != null)
+                    focused = container.ActiveControl;
+                return focused ?? Form;
+            }
+        }
+
         public bool Closed => Form.IsDisposed || !Form.Visible;
 
         /// <summary>Types into the box and leaves it for the next one, as a user does.</summary>
@@ -72,7 +86,7 @@ namespace Tests
         /// <summary>A key pressed where the focus is.</summary>
         public void Press(Keys key)
         {
-            Control focused = Form.ActiveControl ?? Form;
+            Control focused = Focused;
             Message message = Message.Create(focused.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);
             focused.PreProcessMessage(ref message);
             Application.DoEvents();
