@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDock;
 
@@ -134,6 +135,16 @@ namespace Ice.Lib.Framework
         public string EpiGuid { get; set; }
         public bool ReadOnly { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
+
+        /// <summary>Draws the caption over the whole face, as the suite's button does, so that a
+        /// two-line caption fits the designer's height.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, Focused,
+                Enabled ? PushButtonState.Normal : PushButtonState.Disabled);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
     }
 
     public class EpiLabel : Label
