@@ -63,8 +63,8 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
         public EpiDataView AssmView { get { return assmView; } }
         public string EmployeeID { get { return _empID; } set { _empID = value; } }
         public string JobNumber { get { return _jobNumber; } set { _jobNumber = value; } }
-        public string KeyField {get{if (startView.dataView.Table.Rows.Count > 0){ return StartView.dataView[startView.Row]["JobNum"].ToString();}else{return "";}}}
-        public string RowMod{get{if (startView.dataView.Table.Rows.Count > 0){return StartView.dataView[startView.Row]["RowMod"].ToString();}else{return "No Row";}}}
+        public string KeyField {get{if (startView.Row > -1){ return StartView.dataView[startView.Row]["JobNum"].ToString();}else{return "";}}}
+        public string RowMod{get{if (startView.Row > -1){return StartView.dataView[startView.Row]["RowMod"].ToString();}else{return "No Row";}}}
         #endregion
 	
         #region Events
@@ -575,8 +575,7 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
         }
 
         /// <summary>
-        /// Copies the first match into the single employee row; the result is false on every path,
-        /// so callers cannot use it to detect a match.
+        /// Copies the first match into the single employee row; the result is true only when a match was found.
         /// </summary>
         private bool afterEmpBasicSearch()
         {
@@ -586,6 +585,7 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
             {
                 employeeView.dataView[0]["EmpID"] = empBasicAdapter.EmpBasicList.EmpBasicList[0]["EmpID"].ToString();
                 employeeView.dataView[0]["EmpName"] = empBasicAdapter.EmpBasicList.EmpBasicList[0]["Name"].ToString();
+                retval = true;
             }
             else
             {

@@ -32,6 +32,7 @@ namespace Tests
                 Assert.True(run.Closed);
                 Assert.Single(run.Messages);
                 Assert.Equal("WELD1", (string)Saved(run).Element("ResourceID"));
+                Assert.Equal("", run.Trans.KeyField);
             }
         }
 
