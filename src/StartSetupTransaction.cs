@@ -140,7 +140,7 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
         {
             // Throws on a non-numeric or empty string before any try block, so callers must pass
             // the value from GetActiveLaborHedSeq only when it is non-empty.
-            int hedSeq = int.Parse(hed.ToString());
+            int hedSeq = int.Parse(hed);
             try
             {
                 laborAdapter.GetByID(hedSeq);
@@ -155,10 +155,9 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
             {
                 laborAdapter.StartActivity(hedSeq,"S");
                 StartView.Notify(new EpiNotifyArgs(this, startView.dataView.Count - 1, EpiTransaction.NotifyType.AddRow));
-                String rowMod = "A";
                 // Filters the detail view to rows flagged "A" so only the newly started activity
                 // shows, not existing labor details loaded by GetByID.
-                startView.dataView.RowFilter = "RowMod = '" + rowMod + "'";
+                startView.dataView.RowFilter = "RowMod = 'A'";
                 startView.Notify(new EpiNotifyArgs(this, 0, EpiTransaction.NotifyType.Initialize));
             }
             catch(Exception ex)
@@ -492,9 +491,7 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
             {
                 // Validates that the assembly exists for the job in JobNumber before defaulting;
                 // any exception from the lookup counts as invalid.
-                Erp.Adapters.JobAsmSearchAdapter adapter = jAsmAdapter;
-
-                if (adapter.GetByID(this.JobNumber, assSeq))
+                if (jAsmAdapter.GetByID(this.JobNumber, assSeq))
                 {
                     result = laborAdapter.DefaultAssemblySeq(assSeq);
                 }
@@ -524,18 +521,12 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
 
         private bool defaultJob(String jobNum)
         {
-            bool retval = true;
-
-            retval = laborAdapter.DefaultJobNum(jobNum);
-            return retval;
+            return laborAdapter.DefaultJobNum(jobNum);
         }
 
         private bool defaultResourceID(String rg)
         {
-            bool retval = true;
-
-            retval = laborAdapter.DefaultResourceID(rg);
-            return retval;
+            return laborAdapter.DefaultResourceID(rg);
         }
 
         private bool checkResourceGrp(String rg)
@@ -567,11 +558,9 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
 
         public bool InvokeEmpSearch(SearchOptions opts)
         {
-            bool result = true;
             empBasicAdapter.InvokeSearch(opts);
 
-            result = afterEmpBasicSearch();
-            return result;
+            return afterEmpBasicSearch();
         }
 
         /// <summary>
