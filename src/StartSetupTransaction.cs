@@ -72,12 +72,12 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
         public event BoundMultipleEmployeesTextHandler MultipleEmployeesText;
         protected void OnMultipleEmployeesText()
         {
-            string noString;
+            string text;
             if (startView.dataView.Table.Rows.Count > 0)
-                noString = EpiString.GetString("MultipleEmployees");
+                text = EpiString.GetString("MultipleEmployees");
             else
-                noString = string.Empty;
-            MultipleEmployeesText(noString);
+                text = string.Empty;
+            MultipleEmployeesText(text);
 
         }
         #endregion
@@ -88,7 +88,7 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
         {
         }
 
-        private bool startViewHR()
+        private bool startViewHasRow()
         {
             return (startView.dataView.Count > 0) && (startView.Row > -1);
         }
@@ -292,7 +292,7 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
             // written by code between BeginEdit and EndEdit are not re-validated.
             e.Row.EndEdit();
             int seq;
-            string jobNum, opCode, rgID, resourceID, assmb;
+            string jobNum, opCode, rgID, resourceID, outMessage;
             
             const string JOB_NUM = "JobNum";
             const string OPR_SEQ = "OprSeq";
@@ -429,9 +429,9 @@ namespace Erp.UI.App.HHStartSetupActivityEntry
 
                     using (PushRetrieving())
                     {
-                        assmb = string.Empty;
+                        outMessage = string.Empty;
                         // The out value is required by the call but is not used here.
-                        if (laborAdapter.DefaultTimeTypCd(e.ProposedValue.ToString(), out assmb) == false)
+                        if (laborAdapter.DefaultTimeTypCd(e.ProposedValue.ToString(), out outMessage) == false)
                             throw new UIException();
                     }
                     break;
